@@ -696,7 +696,7 @@ namespace Local_Backup_Utility
         /// <summary>
         /// Method: Calculate the date and time of the next scheduled backup
         /// </summary>
-        private DateTime calculateTimer()
+        internal DateTime calculateTimer()
         {
             var now = DateTime.Now;
             var nextBackup = new DateTime();
@@ -759,9 +759,14 @@ namespace Local_Backup_Utility
                 if (day > DateTime.DaysInMonth(now.Year, now.Month)) day = DateTime.DaysInMonth(now.Year, now.Month);
 
                 nextBackup = new DateTime(now.Year, now.Month, day, hour, minute, 0);
-                // AddMonths clamps to the end of the month. The day is not raised back after a
-                // clamp, so a 31 scheduled in April gives 30 May.
-                if (nextBackup <= now) nextBackup = nextBackup.AddMonths(1);
+                // Once this month's run has passed, the next month gets the scheduled day, clamped
+                // to that month's length: a 31 scheduled on 30 April after the time gives 31 May.
+                if (nextBackup <= now)
+                {
+                    var nextMonth = new DateTime(now.Year, now.Month, 1).AddMonths(1);
+                    day = Math.Min(Convert.ToInt32(Properties.Settings.Default.schedule[6]), DateTime.DaysInMonth(nextMonth.Year, nextMonth.Month));
+                    nextBackup = new DateTime(nextMonth.Year, nextMonth.Month, day, hour, minute, 0);
+                }
                 if (nextBackup <= now) nextBackup = nextBackup.AddDays(1);
             }
 
