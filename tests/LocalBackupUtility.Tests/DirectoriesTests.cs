@@ -24,7 +24,7 @@ namespace Local_Backup_Utility.Tests
             OnUi(() => Get<TextBox>(directories, "textSource").Text = @"C:\C");
             Post(directories, "buttonAdd");
             Assert.Equal("Please enter a source and a destination directory", CloseMessageBox());
-            OnUi(directories.Close);
+            CloseDialog(directories);
 
             WaitUntil(() => Rows("listDirectories", 1).SequenceEqual(new[] { @"C:\B" }));
             Assert.Equal(new[] { @"D:\B" }, Rows("listDirectories", 2));
@@ -46,7 +46,7 @@ namespace Local_Backup_Utility.Tests
             OnUi(() => Get<ListBox>(directories, "listExceptions").SelectedIndex = 0);
             Click(directories, "buttonRemoveException");
             Assert.Equal(0, OnUi(() => Get<ListBox>(directories, "listExceptions").Items.Count));
-            OnUi(directories.Close);
+            CloseDialog(directories);
             WaitUntil(() => Text(Form, "labelExceptions") == "Exceptions not in effect");
             Assert.Equal(new[] { "(null)" }, Properties.Settings.Default.exceptions.Cast<string>());
         }

@@ -185,7 +185,7 @@ namespace Local_Backup_Utility.Tests
             Post(Form, "warningsToolStripMenuItem");
             var warnings = WaitForForm<FormWarnings>();
             Assert.Equal(new[] { warning }, WarningRows(warnings));
-            OnUi(warnings.Close);
+            CloseDialog(warnings);
 
             // Under Mono a modal window disables FormMain, and a disabled Abort button stops a
             // backup at once, so the window that stays open during the next run is modeless here.

@@ -26,7 +26,7 @@ namespace Local_Backup_Utility.Tests
         protected FormMainTest()
         {
             Directory.CreateDirectory(Root);
-            // Settings.Reset left earlier history in place in one run under Mono, so each setting is
+            // Settings.Reset under Mono did not reliably reset settings here, so each setting is
             // given its default value and saved.
             foreach (SettingsProperty property in Properties.Settings.Default.Properties)
             {
@@ -94,9 +94,7 @@ namespace Local_Backup_Utility.Tests
         {
             Properties.Settings.Default.schedule[0] = "disabled";
             Get<System.Threading.Timer>(Form, "_updateTimer")?.Dispose();
-            foreach (var dialog in OnUi(() => Application.OpenForms.Cast<Form>().Where(form => form != Form).ToList())) OnUi(dialog.Close);
-            // A form closed inside a modal window's loop keeps its own loop running.
-            WaitUntil(() => posted.All(click => click.IsCompleted));
+            foreach (var dialog in OnUi(() => Application.OpenForms.Cast<Form>().Where(form => form != Form).Reverse().ToList())) CloseDialog(dialog);
             WaitUntil(() => Get<Button>(Form, "buttonBackupNow").Enabled);
             FormMain.closeForm = true;
             OnUi(Form.Close);
@@ -153,19 +151,42 @@ namespace Local_Backup_Utility.Tests
             }
         }
 
+        /// <summary>Whether Mono has raised the window's Shown event, after which its controls take clicks.</summary>
+        private static bool IsShown(Form form)
+        {
+            return form.Visible && (bool)typeof(Form).GetField("shown_raised", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>Waits until a window of the type is shown.</summary>
         protected T WaitForForm<T>() where T : Form
         {
             T found = null;
-            WaitUntil(() => (found = OnUi(() => Application.OpenForms.OfType<T>().FirstOrDefault())) != null);
+            WaitUntil(() => (found = OnUi(() => Application.OpenForms.OfType<T>().FirstOrDefault(IsShown))) != null);
             return found;
+        }
+
+        /// <summary>Closes a window that the last posted click opened and waits for that click to return.</summary>
+        /// <remarks>A modal window is ended through its DialogResult, as its own buttons end it: under Mono, Close()
+        /// sometimes left a nested modal loop running.</remarks>
+        protected void CloseDialog(Form dialog)
+        {
+            if (posted.Count == 0)
+            {
+                OnUi(dialog.Close);
+                return;
+            }
+            OnUi(() => dialog.DialogResult = DialogResult.Cancel);
+            var click = posted.Last();
+            WaitUntil(() => click.IsCompleted);
+            posted.Remove(click);
         }
 
         /// <summary>Waits for a message box, closes it and returns its text.</summary>
         protected string CloseMessageBox()
         {
             Form box = null;
-            WaitUntil(() => (box = OnUi(() => Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.GetType().Name == "MessageBoxForm"))) != null);
-            OnUi(box.Close);
+            WaitUntil(() => (box = OnUi(() => Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.GetType().Name == "MessageBoxForm" && IsShown(form)))) != null);
+            CloseDialog(box);
             return Get<string>(box, "msgbox_text");
         }
 

@@ -93,7 +93,7 @@ namespace Local_Backup_Utility.Tests
             Post(Form, "scheduleToolStripMenuItem");
             schedule = WaitForForm<FormSchedule>();
             OnUi(() => Get<CheckBox>(schedule, "checkEnabled").Checked = false);
-            OnUi(schedule.Close);
+            CloseDialog(schedule);
             Assert.Equal(expected, Properties.Settings.Default.schedule.Cast<string>());
         }
 

@@ -57,7 +57,7 @@ namespace Local_Backup_Utility.Tests
                 StartForm();
 
                 Post(Form, "checkForUpdateToolStripMenuItem");
-                OnUi(WaitForForm<FormUpdate>().Close);
+                CloseDialog(WaitForForm<FormUpdate>());
 
                 File.WriteAllText(versionFile, "1.1");
                 Post(Form, "checkForUpdateToolStripMenuItem");
