@@ -30,7 +30,8 @@ namespace Local_Backup_Utility.Tests
             Assert.Equal(new[] { @"D:\B" }, Rows("listDirectories", 2));
             Assert.Equal("Exceptions in effect", Text(Form, "labelExceptions"));
 
-            // A new start reads the same task and exclusion back from the saved settings.
+            // A new start reads the same task and exclusion, and the settings left at their
+            // defaults, back from the saved settings.
             CloseForm();
             Properties.Settings.Default.Reload();
             FormMain.sources = new List<string>();
@@ -38,6 +39,7 @@ namespace Local_Backup_Utility.Tests
             Assert.Equal(new[] { "1" }, Rows("listDirectories", 0));
             Assert.Equal(new[] { @"C:\B" }, Rows("listDirectories", 1));
             Assert.Equal(new[] { @"C:\B\Cache" }, FormMain.exceptions.Single());
+            Assert.Equal("Updated files will be overwritten", Text(Form, "labelUpdated"));
 
             // Removing the last exclusion leaves the task with none.
             Post(Form, "directoriesToolStripMenuItem");

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -26,13 +25,11 @@ namespace Local_Backup_Utility.Tests
         protected FormMainTest()
         {
             Directory.CreateDirectory(Root);
-            // Settings.Reset under Mono did not reliably reset settings here, so each setting is
-            // given its default value and saved.
-            foreach (SettingsProperty property in Properties.Settings.Default.Properties)
-            {
-                Properties.Settings.Default[property.Name] = new SettingsPropertyValue(property).PropertyValue;
-            }
-            Properties.Settings.Default.Save();
+            // Each test starts as a new install: without the saved user settings, every setting holds
+            // its default.
+            var saved = Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "user.config", SearchOption.AllDirectories);
+            foreach (var file in saved.Where(path => path.Contains(GetType().Assembly.GetName().Name + "_"))) File.Delete(file);
+            Properties.Settings.Default.Reload();
             FormMain.sources = new List<string>();
             FormMain.destinations = new List<string>();
             FormMain.exceptions = null;
