@@ -218,7 +218,7 @@ namespace Local_Backup_Utility.Tests
 
             Assert.Empty(Rows("listActions", 1));
             Properties.Settings.Default.Reload();
-            Assert.Equal(0, Properties.Settings.Default.historyMessage.Count);
+            Assert.Empty(Properties.Settings.Default.historyMessage);
         }
 
         [Fact]
