@@ -78,33 +78,9 @@ namespace Local_Backup_Utility.Tests
             Assert.Equal("Not started", Text(Form, "labelStatus"));
         }
 
-        [Fact]
-        public void UpdatedFilesAreOverwrittenAndRemovedOnesDeleted()
+        /// <summary>Backs up a task, then updates one file and removes a file and a folder from its source and backs it up again.</summary>
+        private void BackUpThenChangeTheSource()
         {
-            MakeFile(@"src/keep.txt", "old");
-            MakeFile(@"src/gone.txt");
-            MakeFile(@"src/gonedir/g.txt");
-            SaveTasks(new[] { PathOf("src"), PathOf("dst") });
-            StartForm();
-            BackupNow(1);
-
-            MakeFile(@"src/keep.txt", "new");
-            File.SetLastWriteTime(PathOf("src/keep.txt"), DateTime.Now.AddMinutes(1));
-            File.Delete(PathOf("src/gone.txt"));
-            Directory.Delete(PathOf("src/gonedir"), true);
-            BackupNow(1);
-
-            Assert.Equal("new", File.ReadAllText(PathOf("dst/keep.txt")));
-            Assert.Equal(new[] { "keep.txt" }, Directory.GetFileSystemEntries(PathOf("dst")).Select(Path.GetFileName));
-            Assert.StartsWith("Task 1 Complete. 1 file found. 1 file copied. 2 files/folders removed. (", Rows("listActions", 1)[0]);
-        }
-
-        [Fact]
-        public void RenameModeKeepsOldAndRemovedCopiesAndLeavesThemAlone()
-        {
-            Properties.Settings.Default.updated = "rename";
-            Properties.Settings.Default.removed = "rename";
-            Properties.Settings.Default.Save();
             MakeFile(@"src/keep.txt", "old");
             MakeFile(@"src/gone.txt", "gone");
             MakeFile(@"src/gonedir/g.txt");
@@ -117,6 +93,25 @@ namespace Local_Backup_Utility.Tests
             File.Delete(PathOf("src/gone.txt"));
             Directory.Delete(PathOf("src/gonedir"), true);
             BackupNow(1);
+        }
+
+        [Fact]
+        public void UpdatedFilesAreOverwrittenAndRemovedOnesDeleted()
+        {
+            BackUpThenChangeTheSource();
+
+            Assert.Equal("new", File.ReadAllText(PathOf("dst/keep.txt")));
+            Assert.Equal(new[] { "keep.txt" }, Directory.GetFileSystemEntries(PathOf("dst")).Select(Path.GetFileName));
+            Assert.StartsWith("Task 1 Complete. 1 file found. 1 file copied. 2 files/folders removed. (", Rows("listActions", 1)[0]);
+        }
+
+        [Fact]
+        public void RenameModeKeepsOldAndRemovedCopiesAndLeavesThemAlone()
+        {
+            Properties.Settings.Default.updated = "rename";
+            Properties.Settings.Default.removed = "rename";
+            Properties.Settings.Default.Save();
+            BackUpThenChangeTheSource();
             BackupNow(1);
 
             Assert.Equal("new", File.ReadAllText(PathOf("dst/keep.txt")));
