@@ -583,6 +583,7 @@ namespace Local_Backup_Utility
         {
             Form formSchedule = new FormSchedule();
             formSchedule.ShowDialog();
+            nextUpdateDate = new DateTime();
 
             // While a backup runs the timer is left alone, since backup recreates it when it
             // finishes.

@@ -95,6 +95,13 @@ namespace Local_Backup_Utility.Tests
             OnUi(() => Get<CheckBox>(schedule, "checkEnabled").Checked = false);
             CloseDialog(schedule);
             Assert.Equal(expected, Properties.Settings.Default.schedule.Cast<string>());
+
+            // A new schedule saved while one is counting moves the countdown at once.
+            Post(Form, "buttonSchedule");
+            schedule = WaitForForm<FormSchedule>();
+            OnUi(() => Get<ComboBox>(schedule, "comboFrequency").SelectedItem = "Minutely");
+            Click(schedule, "buttonSave");
+            WaitUntil(() => System.Text.RegularExpressions.Regex.IsMatch(Text(Form, "labelNextBackup"), @"^Next backup: \d+ seconds?$"));
         }
 
         [Fact]
