@@ -560,6 +560,8 @@ namespace Local_Backup_Utility
             updateDirectories();
             updateGlobalSettings();
 
+            if (!(buttonBackupNow.Enabled)) return; // Backup in progress: backup recreates the timer when it finishes
+
             if (_updateTimerRunning)
             {
                 // Any running schedule timer is disposed before a new one is created, so two
@@ -919,9 +921,9 @@ namespace Local_Backup_Utility
                 // Record History
                 /// Timer information
                 var fancyTimer = String.Empty;
-                if (backupTimer.Elapsed.Minutes == 0 && backupTimer.Elapsed.Seconds == 0) fancyTimer = "(" + backupTimer.Elapsed.Milliseconds + "ms)";
-                else if (backupTimer.Elapsed.Minutes == 0) fancyTimer = "(" + backupTimer.Elapsed.Seconds + "s " + backupTimer.Elapsed.Milliseconds + "ms)";
-                else fancyTimer = "(" + backupTimer.Elapsed.Minutes + "m " + backupTimer.Elapsed.Seconds + "s " + backupTimer.Elapsed.Milliseconds + "ms)";
+                if ((int)backupTimer.Elapsed.TotalMinutes == 0 && backupTimer.Elapsed.Seconds == 0) fancyTimer = "(" + backupTimer.Elapsed.Milliseconds + "ms)";
+                else if ((int)backupTimer.Elapsed.TotalMinutes == 0) fancyTimer = "(" + backupTimer.Elapsed.Seconds + "s " + backupTimer.Elapsed.Milliseconds + "ms)";
+                else fancyTimer = "(" + (int)backupTimer.Elapsed.TotalMinutes + "m " + backupTimer.Elapsed.Seconds + "s " + backupTimer.Elapsed.Milliseconds + "ms)";
 
                 /// History of Task [listActions] + [Properties[historyTime, historyMessage]]
                 now = System.DateTime.Now;
@@ -1369,7 +1371,7 @@ namespace Local_Backup_Utility
                 catch (Exception ex)
                 {
                     // A failed folder removal stops every remaining folder removal in this task.
-                    processException(sourceDirectories[i], destinationDirectories[i], ex);
+                    processException(masterDirectory, directoriesRemoved[i], ex);
                     return;
                 }
 

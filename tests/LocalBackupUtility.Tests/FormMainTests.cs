@@ -125,6 +125,31 @@ namespace Local_Backup_Utility.Tests
         }
 
         [Fact]
+        public void AFolderThatCannotBeRenamedAsideBecomesAWarning()
+        {
+            Properties.Settings.Default.removed = "rename";
+            Properties.Settings.Default.Save();
+            MakeFile(@"src/one/1.txt");
+            MakeFile(@"src/two/2.txt");
+            SaveTasks(new[] { PathOf("src"), PathOf("dst") });
+            StartForm();
+            BackupNow(1);
+            Directory.Delete(PathOf("src/one"), true);
+            Directory.Delete(PathOf("src/two"), true);
+            // The second folder the cleanup reaches finds its new name taken by a file, as a
+            // removed file without an extension leaves it.
+            var folders = Directory.GetDirectories(PathOf("dst"));
+            File.WriteAllText(folders[1] + " {removed LBU} {0}", "removed file");
+
+            BackupNow(1);
+
+            Assert.True(Directory.Exists(folders[0] + " {removed LBU} {0}"));
+            Assert.True(Directory.Exists(folders[1]));
+            Assert.Equal("Warnings (1)", Text(Form, "buttonWarnings"));
+            Assert.StartsWith("Task 1 Complete. 0 files found. 0 files copied. 1 file/folder renamed. (", Rows("listActions", 1)[0]);
+        }
+
+        [Fact]
         public void BackupFromTheTaskListMenuRunsOnlyThatTask()
         {
             MakeFile(@"src1/a.txt");

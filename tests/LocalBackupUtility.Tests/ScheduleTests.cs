@@ -124,6 +124,29 @@ namespace Local_Backup_Utility.Tests
         }
 
         [Fact]
+        public void ManageDirectoriesDuringABackupLeavesTheScheduleToTheBackup()
+        {
+            for (int i = 0; i < 6; i++) MakeFile("src/" + i + ".txt");
+            SaveTasks(new[] { PathOf("src"), PathOf("dst") });
+            Properties.Settings.Default.schedule = Collection(new[] { "enabled", "Daily", "12", "00", "AM", "Sunday", "1" });
+            Properties.Settings.Default.Save();
+            StartForm();
+            Set(Form, "debugMode", true); // Half a second a file
+            // On Windows a modal window leaves FormMain's Enabled as it is and the backup runs on;
+            // Mono clears it, which stops the backup, so here it is set back at once.
+            OnUi(() => Form.EnabledChanged += (s, e) => Form.Enabled = true);
+            Click(Form, "buttonBackupNow");
+
+            Post(Form, "buttonDirectories");
+            CloseDialog(WaitForForm<FormDirectories>());
+            System.Threading.Thread.Sleep(1500); // A schedule timer started here would have ticked
+
+            Assert.Equal("Next backup: In progress...", Text(Form, "labelNextBackup"));
+            WaitUntil(() => FormMain.history[1].Count == 1);
+            Assert.StartsWith("Task 1 Complete. 6 files found. 6 files copied. (", Rows("listActions", 1).Single());
+        }
+
+        [Fact]
         public void DebugMenuShowsExceptionsAndTheCalculatedSchedule()
         {
             SaveTasks(new[] { PathOf("src"), PathOf("dst"), PathOf("src/skip") });
