@@ -121,14 +121,14 @@ namespace Local_Backup_Utility
             Properties.Settings.Default.destinations = new System.Collections.Specialized.StringCollection();
             Properties.Settings.Default.destinations.AddRange(FormMain.destinations.ToArray());
             Properties.Settings.Default.exceptions = new System.Collections.Specialized.StringCollection();
-            Properties.Settings.Default.exceptions.AddRange(Dataset.Pack(FormMain.exceptions).ToArray());
+            Properties.Settings.Default.exceptions.AddRange(Dataset.Pack(FormMain.exceptions));
             Properties.Settings.Default.Save();
         }
 
         public static void SaveExceptions()
         {
             Properties.Settings.Default.exceptions = new System.Collections.Specialized.StringCollection();
-            Properties.Settings.Default.exceptions.AddRange(Dataset.Pack(FormMain.exceptions).ToArray());
+            Properties.Settings.Default.exceptions.AddRange(Dataset.Pack(FormMain.exceptions));
             Properties.Settings.Default.Save();
         }
     }

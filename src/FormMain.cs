@@ -1357,7 +1357,6 @@ namespace Local_Backup_Utility
                         // A folder in rename mode gets the same suffix scheme as files, with no
                         // extension: "Photos" becomes "Photos {removed LBU} {0}".
                         string fileNoExt = directoriesRemoved[i] + " {removed LBU} {" + iteration + @"}";
-                        fileNoExt = directoriesRemoved[i] + " {removed LBU} {" + iteration + @"}";
                         while (Directory.Exists(fileNoExt))
                         {
                             iteration++;
@@ -1498,7 +1497,7 @@ namespace Local_Backup_Utility
             {
                 // A task whose first exception entry is "(null)" has no exceptions. Exceptions are
                 // in effect if any task has a real entry.
-                for (int i = 0; i < exceptions.Length; i++) if (exceptions[i][0].ToString() != "(null)") inEffect = true;
+                for (int i = 0; i < exceptions.Length; i++) if (exceptions[i][0] != "(null)") inEffect = true;
             }
             
             // Exceptions
