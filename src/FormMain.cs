@@ -1356,15 +1356,15 @@ namespace Local_Backup_Utility
                         int iteration = 0;
                         // A folder in rename mode gets the same suffix scheme as files, with no
                         // extension: "Photos" becomes "Photos {removed LBU} {0}".
-                        string fileNoExt = directoriesRemoved[i] + " {removed LBU} {" + iteration + @"}";
-                        while (Directory.Exists(fileNoExt))
+                        string move = directoriesRemoved[i] + " {removed LBU} {" + iteration + @"}";
+                        while (Directory.Exists(move))
                         {
                             iteration++;
-                            fileNoExt = directoriesRemoved[i] + " {removed LBU} {" + iteration + @"}";
+                            move = directoriesRemoved[i] + " {removed LBU} {" + iteration + @"}";
                         }
-                        Directory.Move(directoriesRemoved[i], fileNoExt);
+                        Directory.Move(directoriesRemoved[i], move);
                         renamedFiles++;
-                        logLog("Folder no longer exists. Folder renamed: " + fileNoExt);
+                        logLog("Folder no longer exists. Folder renamed: " + move);
                     }
                 }
                 catch (Exception ex)
